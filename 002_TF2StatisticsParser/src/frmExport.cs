@@ -627,7 +627,7 @@ namespace TF2_Statistics_Parser
                     string f = "";
                     f = Path.Combine(achievementsTempFolder, (num++).ToString() + ".png");
                     File.Copy(a.getImagePath(Application.StartupPath), f, true);
-                    ts += "<tr><td><img src=\"" + f.Replace(Path.GetDirectoryName(fileName) + "\\", "") + "\"></td><td><b>" + a.Name + (a.Status == Achievement.enuStatus.In_Progress ? " (" + Achievements.getAchievementProgress(a) + ")" : "") + "</b><br />" + a.Text + "</td></tr>";
+                    ts += "<tr><td><img src=\"" + f.Replace(Path.GetDirectoryName(fileName) + "\\", "") + "\"></td><td><b>" + a.Name + (a.Status == Achievement.enuStatus.InProgress ? " (" + Achievements.getAchievementProgress(a) + ")" : "") + "</b><br />" + a.Text + "</td></tr>";
                 }
             ts += "</table>";
 
@@ -665,7 +665,7 @@ namespace TF2_Statistics_Parser
             ts += "<table class=\"ach\">";
             foreach (Achievement a in achs)
                 if ((cat == Achievement.enuCategory.All || cat == a.Category) && (status == Achievement.enuStatus.All || status == a.Status))
-                    ts += "<tr><td><b>" + a.Name + "</b> - " + this.parent.getString("str" + a.Status.ToString(), a.Status.ToString()) + (a.Status == Achievement.enuStatus.In_Progress ? " (" + Achievements.getAchievementProgress(a) + ")" : "") + "</td></tr>";
+                    ts += "<tr><td><b>" + a.Name + "</b> - " + this.parent.getString("str" + a.Status.ToString(), a.Status.ToString()) + (a.Status == Achievement.enuStatus.InProgress ? " (" + Achievements.getAchievementProgress(a) + ")" : "") + "</td></tr>";
             ts += "</table>";
 
             return ts;
