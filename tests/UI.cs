@@ -51,6 +51,12 @@ namespace Tests
             Find<Button>(parent, button).PerformClick();
         }
 
+        /// <summary>Clicks the picture at this index in an image selector.</summary>
+        public static void Choose(Control parent, string selector, int index)
+        {
+            Find<imageSelect>(parent, selector).Controls.OfType<Button>().Single(b => b.TabIndex == index).PerformClick();
+        }
+
         /// <summary>
         /// Answers the dialogs the next action opens, in order; each step returns whether it
         /// found its dialog. Unanswered steps fail the test when Assert is called.

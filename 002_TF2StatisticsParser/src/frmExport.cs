@@ -604,8 +604,8 @@ namespace TF2_Statistics_Parser
             pbT.Value = NT;
             pbL.Max = NL;
             pbL.Value = NA;
-            pbL.BackgroundImage.Save(Path.GetDirectoryName(fileName) + @"\tf2exportdata\a.jpg");
-            pbT.BackgroundImage.Save(Path.GetDirectoryName(fileName) + @"\tf2exportdata\b.jpg");
+            pbL.BackgroundImage.Save((Path.GetDirectoryName(fileName) + @"\tf2exportdata\a.jpg").Replace('\\', Path.DirectorySeparatorChar));
+            pbT.BackgroundImage.Save((Path.GetDirectoryName(fileName) + @"\tf2exportdata\b.jpg").Replace('\\', Path.DirectorySeparatorChar));
 
             string ts = "";
             string ts2 = "<b>" + this.parent.getString("strTotal", "Total:") + "<br /><img src=\"tf2exportdata\\b.jpg\"><br /><br />";
@@ -626,7 +626,9 @@ namespace TF2_Statistics_Parser
 
                     string f = "";
                     f = Path.Combine(achievementsTempFolder, (num++).ToString() + ".png");
-                    File.Copy(a.getImagePath(Application.StartupPath), f, true);
+                    // An ID missing from the catalogue has no picture to copy.
+                    if (File.Exists(a.getImagePath(Application.StartupPath)))
+                        File.Copy(a.getImagePath(Application.StartupPath), f, true);
                     ts += "<tr><td><img src=\"" + f.Replace(Path.GetDirectoryName(fileName) + "\\", "") + "\"></td><td><b>" + a.Name + (a.Status == Achievement.enuStatus.InProgress ? " (" + Achievements.getAchievementProgress(a) + ")" : "") + "</b><br />" + a.Text + "</td></tr>";
                 }
             ts += "</table>";

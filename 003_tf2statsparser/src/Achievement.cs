@@ -41,14 +41,14 @@ namespace tf2statsparser
         }
 
 
-        private string _Name;
+        private string _Name = "";
         public string Name
         {
             set { _Name = value; }
             get { return _Name; }
         }
 
-        private string _Text;
+        private string _Text = "";
         public string Text
         {
             set { _Text = value; }
