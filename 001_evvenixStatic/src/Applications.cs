@@ -15,9 +15,13 @@ namespace evvenix.Static
             }
             catch (Exception)
             {
-                // Falls back to launching Internet Explorer if the shell launch throws; a second
+                // Falls back to launching Internet Explorer if the shell launch throws, or on Unix,
+                // where Mono's shell launch never reaches the desktop, to xdg-open; a second
                 // failure propagates.
-                System.Diagnostics.Process.Start("iexplore.exe", webSite);
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    System.Diagnostics.Process.Start("xdg-open", "\"" + webSite + "\"");
+                else
+                    System.Diagnostics.Process.Start("iexplore.exe", webSite);
             }
         }
 

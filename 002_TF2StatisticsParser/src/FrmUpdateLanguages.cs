@@ -224,9 +224,9 @@ namespace TF2_Statistics_Parser
                 }
             }
             File.WriteAllText(file, all, System.Text.Encoding.Default);
-            // Process.Start opens the file with the program Windows associates with ".txt".
+            // The shell opens the file with the program associated with ".txt".
             if (new frmMessageBox(parent.getString("mboxLanguageCreated", "The language file is created.\n\nDo you want to edit it now?"), parent.getString("mboxLanguageCreatedTitle", "Successful"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, parent).ShowDialog() == DialogResult.Yes)
-                System.Diagnostics.Process.Start(file);
+                evvenix.Static.Applications.OpenWebSite(file);
         }
 
         private void btnEdit_Click(object sender, EventArgs e) {
@@ -234,7 +234,7 @@ namespace TF2_Statistics_Parser
             // The file may have been removed since the form was opened, so existence is checked
             // before opening.
             string file = Path.Combine(Application.StartupPath, "languages\\" + languages[comLanguages.SelectedItem.ToString()].Split('µ')[1]);
-            if (File.Exists(file)) System.Diagnostics.Process.Start(file);
+            if (File.Exists(file)) evvenix.Static.Applications.OpenWebSite(file);
             else
                 new frmMessageBox(parent.getString("mboxFileNotExist", "The file does not exist."), parent.getString("mboxFileNotExistTitle", "Missing file"), MessageBoxButtons.OK, MessageBoxIcon.Error, parent).ShowDialog();
         }

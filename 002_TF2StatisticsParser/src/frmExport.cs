@@ -440,7 +440,7 @@ namespace TF2_Statistics_Parser
                 this.parent.getString("mboxFileExportedTitle", "View file?"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, this.parent).ShowDialog();
             if (r == DialogResult.Yes)
                 if (Directory.Exists(p) || File.Exists(p))
-                    System.Diagnostics.Process.Start(p);
+                    evvenix.Static.Applications.OpenWebSite(p);
         }
         private void viewImageNotification()
         {

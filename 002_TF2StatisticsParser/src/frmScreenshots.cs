@@ -476,7 +476,7 @@ namespace TF2_Statistics_Parser
                 new frmMessageBox(missOrig, missOrigTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand, parent).ShowDialog();
             }
             else
-                System.Diagnostics.Process.Start(img);
+                evvenix.Static.Applications.OpenWebSite(img);
         }
         private void btnEdit_Click(object sender, EventArgs e)
         {
