@@ -35,6 +35,37 @@ namespace Tests
             return game;
         }
 
+        /// <summary>
+        /// A new empty folder for the files a test writes.
+        /// </summary>
+        public static string NewFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        /// <summary>
+        /// Puts a desktop's file opener (xdg-open) first on the PATH that records what it is
+        /// handed, and returns the file it records into.
+        /// </summary>
+        public static string RecordOpenedFiles()
+        {
+            string folder = NewFolder(), record = Path.Combine(folder, "opened.txt");
+            File.WriteAllText(Path.Combine(folder, "xdg-open"), "#!/bin/sh\necho \"$@\" >> '" + record + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(folder, "xdg-open")).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", folder + ":" + Environment.GetEnvironmentVariable("PATH"));
+            return record;
+        }
+
+        /// <summary>Waits for a file that another process writes.</summary>
+        public static string[] WaitForLines(string file)
+        {
+            for (int i = 0; i < 50 && !File.Exists(file); i++)
+                System.Threading.Thread.Sleep(100);
+            return File.ReadAllLines(file);
+        }
+
         public static frmMain NewMainWindow(params string[] settings)
         {
             NewGameFolder(settings);

@@ -534,7 +534,9 @@ namespace TF2_Statistics_Parser
             f.AddExtension = true;
             if (f.ShowDialog() == DialogResult.Cancel)
                 return;
-            image.Save(f.FileName);
+            string extension = Path.GetExtension(f.FileName).ToLower();
+            image.Save(f.FileName, extension == ".gif" ? System.Drawing.Imaging.ImageFormat.Gif : extension == ".bmp" ? System.Drawing.Imaging.ImageFormat.Bmp
+                : extension == ".png" ? System.Drawing.Imaging.ImageFormat.Png : System.Drawing.Imaging.ImageFormat.Jpeg);
             this.viewOpenBox(f.FileName);
         }
 
