@@ -211,7 +211,7 @@ namespace TF2_Statistics_Parser
                         images.Add(tf2);
                         // The image key is the full screenshot path. btnDelete_Click and
                         // listImages use the same key.
-                        imageList1.Images.Add(file, new Bitmap(thumb));
+                        imageList1.Images.Add(file, new Bitmap(thumb.Replace('\\', Path.DirectorySeparatorChar)));
                         // The progress bar advances only for images that got a thumbnail, so with
                         // errors it stops short of Max.
                         pBar.Value++;
@@ -304,7 +304,7 @@ namespace TF2_Statistics_Parser
                 Log("Initialized objects");
                 // Time to draw the image!
                 g.DrawImage(img, new Rectangle(0, (lwImages.TileSize.Height - height) / 2, width, height), new Rectangle(0, 0, img.Width, img.Height), GraphicsUnit.Pixel);
-                b.Save(thumbnails + Path.GetFileName(image));
+                b.Save((thumbnails + Path.GetFileName(image)).Replace('\\', Path.DirectorySeparatorChar));
                 // Dispose objects
                 g.Dispose();
                 b.Dispose();
