@@ -131,9 +131,9 @@ namespace Tests
 
             string file = Directory.GetFiles(imported, "cp_granary0000*").Single();
             UI.Click(window, "btnOpen");
-            Assert.Equal(new[] { new FileInfo(file).FullName }, UI.WaitForLines(opened).Select(f => new FileInfo(f).FullName));
+            Assert.Equal(new FileInfo(file).FullName, UI.WaitForLines(opened).Single().Replace("//", "/"));
             UI.Click(window, "btnEdit");
-            Assert.Equal(new FileInfo(file).FullName, new FileInfo(UI.WaitForLines(editorRecord).Single()).FullName);
+            Assert.Equal(new FileInfo(file).FullName, UI.WaitForLines(editorRecord).Single().Replace("//", "/"));
 
             string copy = Path.Combine(UI.NewFolder(), "copy.jpeg");
             UI.Answers answers = UI.Answer(UI.FileDialog(copy));

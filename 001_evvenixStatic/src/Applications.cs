@@ -16,10 +16,10 @@ namespace evvenix.Static
             catch (Exception)
             {
                 // Falls back to launching Internet Explorer if the shell launch throws, or on Unix,
-                // where Mono's shell launch never reaches the desktop, to xdg-open; a second
-                // failure propagates.
+                // where Mono's shell launch never reaches the desktop, to xdg-open with the path's
+                // separators made Unix ones; a second failure propagates.
                 if (Environment.OSVersion.Platform == PlatformID.Unix)
-                    System.Diagnostics.Process.Start("xdg-open", "\"" + webSite + "\"");
+                    System.Diagnostics.Process.Start("xdg-open", "\"" + webSite.Replace('\\', '/') + "\"");
                 else
                     System.Diagnostics.Process.Start("iexplore.exe", webSite);
             }

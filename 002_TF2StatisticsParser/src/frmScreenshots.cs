@@ -496,7 +496,7 @@ namespace TF2_Statistics_Parser
                 new frmMessageBox(missOrig, missOrigTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand, parent).ShowDialog();
             }
             else
-                System.Diagnostics.Process.Start(editor, "\"" + img + "\"");
+                System.Diagnostics.Process.Start(editor, "\"" + img.Replace('\\', Path.DirectorySeparatorChar) + "\"");
         }
         private void btnSaveAs_Click(object sender, EventArgs e)
         {
