@@ -125,6 +125,19 @@ namespace Tests
             };
         }
 
+        /// <summary>Presses OK on Mono's MessageBox.Show box, noting its text.</summary>
+        public static Func<Form, bool> PressOK(List<string> seen)
+        {
+            return form =>
+            {
+                if (form.GetType().Name != "MessageBoxForm")
+                    return false;
+                seen.Add((string)form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form));
+                form.DialogResult = DialogResult.OK;
+                return true;
+            };
+        }
+
         public static Func<Form, bool> Cancel()
         {
             return form =>

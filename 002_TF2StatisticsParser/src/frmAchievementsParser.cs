@@ -90,7 +90,7 @@ namespace TF2_Statistics_Parser
             {
                 WebRequest request = WebRequest.Create(picUri);
                 Image image = Image.FromStream(request.GetResponse().GetResponseStream());
-                image.Save(Application.StartupPath + @"\images\achievements\" + ID + ".jpg");
+                image.Save((Application.StartupPath + @"\images\achievements\" + ID + ".jpg").Replace('\\', Path.DirectorySeparatorChar));
             }
         }
 

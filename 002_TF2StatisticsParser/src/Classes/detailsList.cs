@@ -120,8 +120,7 @@ namespace TF2_Statistics_Parser.Classes
 
             initializeMenu();
             
-            // The tooltip is set here with the default text. setLanguage later changes the field
-            // but does not call SetToolTip again.
+            // The tooltip is set here with the default text; setLanguage sets it again translated.
             this.toolTip1.SetToolTip(this, toolTip);
 
             this.MouseMove += new MouseEventHandler(lw_MouseMove);
@@ -135,6 +134,7 @@ namespace TF2_Statistics_Parser.Classes
             // Each lookup passes the current text as a fallback, so a missing translation keeps
             // the existing wording.
             toolTip = parent.getString("toolRightClick", toolTip);
+            toolTip1.SetToolTip(this, toolTip);
             viewGraphToolStripMenuItem.Text = parent.getString("conViewGraph", viewGraphToolStripMenuItem.Text);
             copyListAsBBCodeToolStripMenuItem.Text = parent.getString("conCopyListBBCode", copyListAsBBCodeToolStripMenuItem.Text);
             copyListAsPlainTextToolStripMenuItem.Text = parent.getString("conCopyListPlainText", copyListAsPlainTextToolStripMenuItem.Text);

@@ -1,0 +1,48 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Windows.Forms;
+using TF2_Statistics_Parser;
+using Xunit;
+
+namespace Tests
+{
+    public class AchievementsParserTests
+    {
+        [Fact]
+        public void ParseWritesAnEntryPerAchievementAndSavesItsPictures()
+        {
+            // The parser reads its catalogue and writes its result in the Files folder two levels
+            // above the program, as it does beside the program's source.
+            string files = Path.GetFullPath(Path.Combine(UI.StartupPath, "..", "..", "Files"));
+            Directory.CreateDirectory(files);
+            File.Copy(Path.Combine(UI.StartupPath, "..", "..", "..", "002_TF2StatisticsParser", "Files", "achievements.txt"), Path.Combine(files, "achievements.txt"), true);
+            string pictures = UI.NewFolder(), saved = Path.Combine(UI.StartupPath, "images", "achievements");
+            foreach (string name in new[] { "tf_medic_harm.jpg", "tf_medic_harm_bw.jpg", "tf_pyro_camp.jpg", "tf_pyro_camp_bw.jpg" })
+                new Bitmap(8, 8).Save(Path.Combine(pictures, name), ImageFormat.Jpeg);
+            foreach (string old in Directory.GetFiles(saved, "*.jpg"))
+                File.Delete(old);
+            string page = "<html><div id=\"achievements_all\" class=\"personalAchieve\">"
+                + "<div class=\"achievementOpen\"><img src=\"file://" + pictures + "/tf_medic_harm.jpg\"><h3>First Do No Harm</h3><h5>Play a full round without killing any enemies.</h5></div>"
+                + "<div class=\"achievementClosed\"><img src=\"file://" + pictures + "/tf_pyro_camp_bw.jpg\"><h4>Camp Fire</h4><h6>Kill 3 enemies in a row, all within the same area.</h6></div>"
+                + "</div><div id=\"achievements_general\" class=\"personalAchieve\"></div></html>";
+            frmAchievementsParser window = new frmAchievementsParser();
+            window.Show();
+            UI.Find<RichTextBox>(window, "textBox1").Text = page;
+            List<string> messages = new List<string>();
+
+            UI.Answers answers = UI.Answer(UI.PressOK(messages));
+            UI.Click(window, "button1");
+            answers.AllAnswered();
+
+            Assert.Equal("2 achievements parsed.", messages[0]);
+            string result = File.ReadAllText(Path.Combine(files, "newachievements.txt"));
+            Assert.Contains("\"1401|\" + \n\"First Do No Harm|\" + \n\"Play a full round without killing any enemies.\" + \"µ\" + \"1609|\" + \n\"Camp Fire|\" + ", result.Replace("\r", ""));
+            foreach (string picture in new[] { "1401_.jpg", "1401.jpg", "1609_.jpg", "1609.jpg" })
+                Assert.True(File.Exists(Path.Combine(saved, picture)), picture);
+            window.Close();
+            Directory.Delete(files, true);
+        }
+    }
+}
