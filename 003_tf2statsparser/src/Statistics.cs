@@ -586,7 +586,7 @@ namespace tf2statsparser
                                 #region add to existing existing class
                                 // This copy shares the dictionaries with the list entry, but
                                 // setNumberOfRounds changes only the copy. The stored round count
-                                // is refreshed later from accumulated by updateAverages.
+                                // is refreshed below from the summed accumulated rounds.
                                 classStats ultimateClass = temp;
                                 ultimateClass.setNumberOfRounds(ultimateClass.NumberOfRounds + from.NumberOfRounds);
                                 foreach (KeyValuePair<string, int> dicentry in from.max)
@@ -613,11 +613,13 @@ namespace tf2statsparser
                  }
 
                 // Averages are always rebuilt per round here, whatever averaging type the inputs
-                // were read with.
-                foreach(classStats temp in ultimate)
+                // were read with. The entry is written back so it keeps the summed round count.
+                for (int i = 0; i < ultimate.Count; i++)
                 {
-                    classStats current = temp;
+                    classStats current = ultimate[i];
                     updateAverages(current, enuAverageType.Rounds);
+                    current.NumberOfRounds = current.accumulated["iNumberOfRounds"];
+                    ultimate[i] = current;
                 }
 
                 return ultimate;
