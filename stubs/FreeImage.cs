@@ -8,7 +8,6 @@ namespace FreeImageAPI
 {
     public enum FIF
     {
-        FIF_UNKNOWN = -1,
         FIF_JPEG = 2,
         FIF_TARGA = 17
     }

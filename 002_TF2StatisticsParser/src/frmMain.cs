@@ -27,7 +27,7 @@ namespace TF2_Statistics_Parser
         {
             InitializeComponent();
             loadSettings();
-            language = readKeyValues(Path.Combine(Path.Combine(Application.StartupPath, "languages"), settings["language"] + ".txt"));
+            language = readKeyValues(Path.Combine(Application.StartupPath, "languages", settings["language"] + ".txt"));
 
             // Without a stats file there is nothing to show; a cancelled question closes the
             // window as soon as it loads.
@@ -167,7 +167,7 @@ namespace TF2_Statistics_Parser
         public Bitmap getClassImage(string className, int w, int h)
         {
             Bitmap image = new Bitmap(w, h);
-            using (Image classImage = Image.FromFile(Path.Combine(Path.Combine(Path.Combine(Application.StartupPath, "images"), "classes"), className.ToLower() + ".jpg")))
+            using (Image classImage = Image.FromFile(Path.Combine(Application.StartupPath, "images", "classes", className.ToLower() + ".jpg")))
             using (Graphics g = Graphics.FromImage(image))
                 g.DrawImage(classImage, new Rectangle(0, 0, w, h));
             return image;
