@@ -55,6 +55,7 @@ namespace Tests
             Assert.Contains("Personal Records</div>", html);
             Assert.Contains("<td class=\"value\">5705 (Medic)</td>", html);
             Assert.Contains("<b>Dynasty (12 / 20)</b>", html);
+            Assert.Contains("<tr><td><img src=\"tf2exportdata", html);
             Assert.Contains("Your Medic Details</div>", html);
             Assert.Contains("<td class=\"desc\">Health Points Healed</td><td class=\"value\">5705</td><td class=\"value\">47541</td><td class=\"value\">1901.64</td>", html);
             Assert.DoesNotContain("Your Scout Details", html);

@@ -631,7 +631,7 @@ namespace TF2_Statistics_Parser
                     // An ID missing from the catalogue has no picture to copy.
                     if (File.Exists(a.getImagePath(Application.StartupPath)))
                         File.Copy(a.getImagePath(Application.StartupPath), f, true);
-                    ts += "<tr><td><img src=\"" + f.Replace(Path.GetDirectoryName(fileName) + "\\", "") + "\"></td><td><b>" + a.Name + (a.Status == Achievement.enuStatus.InProgress ? " (" + Achievements.getAchievementProgress(a) + ")" : "") + "</b><br />" + a.Text + "</td></tr>";
+                    ts += "<tr><td><img src=\"" + f.Replace(Path.GetDirectoryName(fileName) + Path.DirectorySeparatorChar, "") + "\"></td><td><b>" + a.Name + (a.Status == Achievement.enuStatus.InProgress ? " (" + Achievements.getAchievementProgress(a) + ")" : "") + "</b><br />" + a.Text + "</td></tr>";
                 }
             ts += "</table>";
 
