@@ -350,6 +350,10 @@ namespace TF2_Statistics_Parser.Classes
             this.Columns[0].Width = 0;
             this.AutoResizeColumn(1, ColumnHeaderAutoResizeStyle.ColumnContent);
             this.AutoResizeColumn(2, ColumnHeaderAutoResizeStyle.ColumnContent);
+            // The subitems are drawn in their own, larger fonts, which ColumnContent does not measure under Mono.
+            foreach (ListViewItem item in this.Items)
+                for (int column = 1; column <= 2; column++)
+                    this.Columns[column].Width = Math.Max(this.Columns[column].Width, TextRenderer.MeasureText(item.SubItems[column].Text, item.SubItems[column].Font).Width + 6);
         }
 
         internal void compareMode()
