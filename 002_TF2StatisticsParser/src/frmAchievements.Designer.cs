@@ -152,6 +152,7 @@ namespace TF2_Statistics_Parser
             this.lvAch.Size = new System.Drawing.Size(650, 406);
             this.lvAch.TabIndex = 0;
             this.lvAch.UseCompatibleStateImageBehavior = false;
+            this.lvAch.TileSize = new System.Drawing.Size(160, 64);
             this.lvAch.View = System.Windows.Forms.View.Tile;
             // 
             // columnHeader1
