@@ -35,6 +35,7 @@ namespace TF2_Statistics_Parser
                     AcceptButton = button;
             }
             Controls.Add(panel);
+            ActiveControl = (Control)AcceptButton;
             ClientSize = new Size(System.Math.Max(label.Right + 12, 90 * answers.Length + 12), System.Math.Max(label.Bottom, 44) + 12 + panel.Height);
         }
 
