@@ -18,6 +18,7 @@ namespace Tests
             Assert.Equal("01:02:05", Time.parseTimeHMS(3725));
             Assert.Equal("-01:05", Time.parseTimeHMS(-65.0));
             Assert.Equal("INF!", Time.parseTimeHMS(double.PositiveInfinity));
+            Assert.Equal("INF!", Time.parseTimeHMS(double.NegativeInfinity));
         }
 
         [Fact]

@@ -12,8 +12,8 @@ namespace evvenix.Static
 
         public static string parseTimeHMS(double seconds)
         {
-            // Catches both infinities by their text form before the minute loop.
-            if (seconds.ToString().ToLower().StartsWith("inf")) return "INF!";
+            // Catches both infinities before the minute loop.
+            if (double.IsInfinity(seconds)) return "INF!";
 
             // Zero prints as "00:00" with no hours part.
             if (Double.Parse(seconds.ToString()) == 0) return "00:00";
@@ -22,6 +22,8 @@ namespace evvenix.Static
             double s = seconds;
             bool negative = false;
             if (s < 0) { s = System.Math.Abs(s); negative = true; }
+            // Whole seconds first, so that 59.5 carries into the minutes rather than printing 60.
+            s = System.Math.Round(s, MidpointRounding.AwayFromZero);
             if (s >= 60)
             {
 
@@ -47,7 +49,7 @@ namespace evvenix.Static
             String result = "";
             if (negative) result = "-";
             if (h > 0) result = result + h.ToString("00") + ":";
-            // Hours appear only when nonzero; fractional seconds are rounded by the format.
+            // Hours appear only when nonzero.
             return result + m.ToString("00") + ":" + s.ToString("00");
 
         }
