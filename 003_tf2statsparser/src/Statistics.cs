@@ -182,8 +182,9 @@ namespace tf2statsparser
                
             }
 
-            // The last class has no following ClassStats_t header, so it is flushed here. This
-            // assumes at least one header was seen, otherwise ClassName is null.
+            // The last class has no following ClassStats_t header, so it is flushed here. With no
+            // header at all ClassName is still null, and the result is empty.
+            if (cls.ClassName == null) return classes;
             if (cls.ClassName.Replace(" ", "") != "")
             {
                 classes.Add(cls);
