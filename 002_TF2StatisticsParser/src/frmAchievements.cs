@@ -132,10 +132,9 @@ namespace TF2_Statistics_Parser
                 // add items
                 imageSelect2.Add(getImage(Properties.Resources.allImages), parent.getString("strAll", "All"));
                 imageSelect2.Add(getImage(Properties.Resources.attained), parent.getString("strAttained", "Attained"));
-                imageSelect2.Add(getImage(Properties.Resources.unattained), parent.getString("strInProgress", "In Progress"));
-                // These two captions are crossed relative to their pictures; the index order 0 to
-                // 3 is what maps to Achievement.enuStatus, not the caption.
-                imageSelect2.Add(getImage(Properties.Resources.inprogress), parent.getString("strUnattained", "Unattained"));
+                // The index order 0 to 3 is what maps to Achievement.enuStatus.
+                imageSelect2.Add(getImage(Properties.Resources.inprogress), parent.getString("strInProgress", "In Progress"));
+                imageSelect2.Add(getImage(Properties.Resources.unattained), parent.getString("strUnattained", "Unattained"));
 
                 // end
                 imageSelect2.update();
@@ -235,12 +234,11 @@ namespace TF2_Statistics_Parser
         {
             FileStream fs = new FileStream(file, FileMode.Open, FileAccess.Read);
             Byte[] b = new byte[fs.Length];
-            // Reading the whole file moves the stream position to its end before the Bitmap is
-            // built from the same stream.
+            // The whole file is read and the stream closed; the Bitmap is built from the bytes.
             fs.Read(b, 0, (int)fs.Length);
-
-            Bitmap bmp = new Bitmap(fs);
             fs.Close();
+
+            Bitmap bmp = new Bitmap(new MemoryStream(b));
 
             return bmp;
         }
@@ -260,6 +258,7 @@ namespace TF2_Statistics_Parser
             // Clear to transparent so the parts of a source with alpha do not show as black.
             g.Clear(Color.Transparent);
             g.DrawImage(bitmap, new Rectangle(0, 0, small.Width, small.Height), new Rectangle(0, 0, bitmap.Width, bitmap.Height), GraphicsUnit.Pixel);
+            g.Dispose();
 
             // return it
             return small;

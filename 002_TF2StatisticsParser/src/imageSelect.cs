@@ -74,6 +74,7 @@ namespace TF2_Statistics_Parser
             // draw on it
             Graphics g = System.Drawing.Graphics.FromImage(small);
             g.DrawImage(image, new Rectangle(0, 0, pictureSize.Width, pictureSize.Height), new Rectangle(0, 0, image.Width, image.Height), GraphicsUnit.Pixel);
+            g.Dispose();
 
             // add to list
             images.Add(small, text);
@@ -89,6 +90,9 @@ namespace TF2_Statistics_Parser
 
         public void update()
         {
+            // The buttons of an earlier update are disposed, and the tooltip lets go of them.
+            t.RemoveAll();
+            while (this.Controls.Count > 0) this.Controls[0].Dispose();
             this.Controls.Clear();
             // Buttons start 2 pixels from the left edge.
             int left = 2, tabIndex = 0;
@@ -140,7 +144,7 @@ namespace TF2_Statistics_Parser
             selIndex = index;
 
             // call event
-            if (texts.Count - 1 >= index)
+            if (texts.Count - 1 >= index && ItemSelected != null)
                 ItemSelected(index, texts[index]);
         }
 
