@@ -53,7 +53,7 @@ namespace TF2_Statistics_Parser
                     // The list is reread for every entry. Each line must hold at least one '|' or
                     // the [1] index throws. When a title is listed more than once, the last match
                     // wins; when it is not listed, str6 stays empty.
-                    string[] strArray5 = File.ReadAllLines(Application.StartupPath + @"..\..\..\Files\achievements.txt");
+                    string[] strArray5 = File.ReadAllLines(Application.StartupPath + @"\..\..\Files\achievements.txt");
                     for (int i = 0; i < strArray5.Length; i++)
                     {
                         string text = strArray5[i];
@@ -68,7 +68,7 @@ namespace TF2_Statistics_Parser
                         str = str + "\"µ\" + ";
                     }
                     str = str + "\"" + str6 + "|\" + " + Environment.NewLine + "\"" + str4 + "|\" + " + Environment.NewLine + "\"" + str5 + "\" + ";
-                    if (!str6.StartsWith("Unidentified achievement"))
+                    if (str6 != "" && !str6.StartsWith("Unidentified achievement"))
                     {
                         this.downloadImage(picUri, str6 + "_");
                         if (picUri.Contains("tf_"))
@@ -89,8 +89,9 @@ namespace TF2_Statistics_Parser
             if (!File.Exists(Application.StartupPath + @"\images\achievements\" + ID + ".jpg"))
             {
                 WebRequest request = WebRequest.Create(picUri);
-                Image image = Image.FromStream(request.GetResponse().GetResponseStream());
-                image.Save((Application.StartupPath + @"\images\achievements\" + ID + ".jpg").Replace('\\', Path.DirectorySeparatorChar));
+                using (WebResponse response = request.GetResponse())
+                using (Image image = Image.FromStream(response.GetResponseStream()))
+                    image.Save((Application.StartupPath + @"\images\achievements\" + ID + ".jpg").Replace('\\', Path.DirectorySeparatorChar));
             }
         }
 
