@@ -123,8 +123,10 @@ namespace Tests
             frmScreenshots window = new frmScreenshots(main);
             window.Show();
             string opened = UI.RecordOpenedFiles();
+            System.Drawing.Image previous = UI.Find<PictureBox>(window, "pictureBox1").Image;
 
             Select(window, "cp_granary0000");
+            Assert.Throws<ArgumentException>(() => previous.Width);
             Assert.Equal("cp_granary0000", UI.Find<Label>(window, "lblImgName").Text);
             Assert.Equal(DateTime.Now.Date, DateTime.Parse(UI.Find<Label>(window, "lblDateTaken").Text).Date);
             Assert.Equal(160, UI.Find<PictureBox>(window, "pictureBox1").Image.Width);

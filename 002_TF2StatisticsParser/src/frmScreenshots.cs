@@ -283,13 +283,13 @@ namespace TF2_Statistics_Parser
         }
         private bool generateThumbNail(string image)
         {
+            Bitmap b = null, img = null;
+            Graphics g = null;
             try
             {
                 Log("Starts generating thumbnail");
                 // Return true if thumbnail already exists
                 if (File.Exists(thumbnails + Path.GetFileName(image))) return true;
-                Bitmap b, img;
-                Graphics g;
                 int width = lwImages.TileSize.Width;
                 int height = width;
                 // First, we load the original image
@@ -314,6 +314,9 @@ namespace TF2_Statistics_Parser
             }
             catch (Exception e)
             {
+                if (g != null) g.Dispose();
+                if (b != null) b.Dispose();
+                if (img != null) img.Dispose();
                 errors++;
                 Log("Error during thumbnail creation: " + e.Message);
                 Log("  File: " + image);
@@ -333,8 +336,8 @@ namespace TF2_Statistics_Parser
             FileStream fs = new FileStream(file, FileMode.Open, FileAccess.Read);
             byte[] data = new byte[fs.Length];
             fs.Read(data, 0, (int)fs.Length);
-            Bitmap ret = new Bitmap(new MemoryStream(data));
             fs.Close();
+            Bitmap ret = new Bitmap(new MemoryStream(data));
             return ret;
         }
         /// <summary>
@@ -539,6 +542,7 @@ namespace TF2_Statistics_Parser
             File.Delete(tf2.imageFile);
             // images.RemoveAt shifts later indices down; listImages rebuilds every row so the
             // stored indices match again.
+            int row = lwImages.SelectedItems[0].Index;
             lwImages.Items.Remove(lwImages.SelectedItems[0]);
             imageList1.Images.RemoveByKey(tf2.imageFile);
             images.RemoveAt(index);
@@ -546,15 +550,15 @@ namespace TF2_Statistics_Parser
             listNumbers();
             // List images
             listImages();
-            // Selects the item that moved into the deleted slot. When the last item was deleted
-            // the index is out of range, which is only logged.
+            // Selects the row that moved into the deleted one's place. When the last row was
+            // deleted the row is out of range, which is only logged.
             try
             {
-                lwImages.Items[index].Selected = true;
+                lwImages.Items[row].Selected = true;
             }
             catch (Exception ex)
             {
-                parent.Log("Couldn't set imageIndex to " + index.ToString() + " (" + ex.Message + ")");
+                parent.Log("Couldn't set imageIndex to " + row.ToString() + " (" + ex.Message + ")");
             }
         }
         private void chkAutoUpdate_CheckedChanged(object sender, EventArgs e)
@@ -569,6 +573,8 @@ namespace TF2_Statistics_Parser
             int.TryParse(lwImages.SelectedItems[0].SubItems[index].Text, out index);
             tf2Image tf2 = images[index];
             grpPreview.Enabled = true;
+            // The preview shown until now is released once its successor is in place.
+            Image shown = pictureBox1.Image;
             // Check if file exists
             if (!File.Exists(tf2.imageFile))
             {
@@ -585,20 +591,23 @@ namespace TF2_Statistics_Parser
                 SizeF size = g.MeasureString(nFound, f);
                 // The message is drawn twice: in white just above the centre line and in black
                 // just below it, so one copy reads on light or dark thumbnails.
-                g.DrawString(nFound, f, new SolidBrush(Color.White), new PointF((pictureBox1.Width - size.Width) / 2, (pictureBox1.Height - size.Height) / 2 - size.Height / 2 - 5));
-                g.DrawString(nFound, f, new SolidBrush(Color.Black), new PointF((pictureBox1.Width - size.Width) / 2, (pictureBox1.Height - size.Height) / 2 + size.Height / 2 + 5));
+                g.DrawString(nFound, f, Brushes.White, new PointF((pictureBox1.Width - size.Width) / 2, (pictureBox1.Height - size.Height) / 2 - size.Height / 2 - 5));
+                g.DrawString(nFound, f, Brushes.Black, new PointF((pictureBox1.Width - size.Width) / 2, (pictureBox1.Height - size.Height) / 2 + size.Height / 2 + 5));
                 // Dispose
                 pictureBox1.Image = b;
                 thumb.Dispose();
+                g.Dispose();
+                f.Dispose();
             }
             else
             {
                 // Load the imagefile
                 pictureBox1.Image = readBitmap(tf2.imageFile);
-                // Update labels
-                lblDateTaken.Text = tf2.dateTaken.ToString();
-                lblImgName.Text = tf2.name;
             }
+            if (shown != null) shown.Dispose();
+            // Update labels
+            lblDateTaken.Text = tf2.dateTaken.ToString();
+            lblImgName.Text = tf2.name;
         }
         private void imageSelect1_ItemSelected(int selIndex, string selText)
         {
