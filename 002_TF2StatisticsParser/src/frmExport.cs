@@ -92,7 +92,7 @@ namespace TF2_Statistics_Parser
             this.showGrouper(this.btnGeneral.Text);
 
             this.comSection.Items.Clear();
-            string[] secs = this.parent.getString("comSection", "Your Best Moments\nYour Totals\nYour Averages\nYour Records\nAll of the above").Replace(System.Environment.NewLine, "µ").Split('µ');
+            string[] secs = this.parent.getString("comSection", "Your Best Moments\nYour Totals\nYour Averages\nYour Records\nAll of the above").Replace(System.Environment.NewLine, "µ").Replace("\n", "µ").Split('µ');
             foreach (string sec in secs)
                 this.comSection.Items.Add(sec);
 
@@ -496,7 +496,7 @@ namespace TF2_Statistics_Parser
                     Bitmap allbg = new Bitmap(imageClassDets4.Width + imageClassDets5.Width - 30, imageClassDets5.Height);
                     Graphics g = Graphics.FromImage(allbg);
                     g.DrawImage(imageClassDets4, new Rectangle(0, 0, imageClassDets4.Width - 20, imageClassDets4.Height), new Rectangle(0, 0, imageClassDets4.Width - 20, imageClassDets4.Height), GraphicsUnit.Pixel);
-                    g.DrawImage(imageClassDets5, new Rectangle(imageClassDets4.Width - 20, 0, imageClassDets4.Width - 20, imageClassDets5.Height), new Rectangle(18, 0, imageClassDets5.Width + 2, imageClassDets5.Height), GraphicsUnit.Pixel);
+                    g.DrawImage(imageClassDets5, new Rectangle(imageClassDets4.Width - 20, 0, imageClassDets5.Width + 2, imageClassDets5.Height), new Rectangle(18, 0, imageClassDets5.Width + 2, imageClassDets5.Height), GraphicsUnit.Pixel);
 
                     int allw = 20 + imageClassDets.Width + 10 + imageClassDets2.Width + 10 + imageClassDets3.Width + 20;
                     int allh = 50 + allbg.Height;
@@ -664,7 +664,7 @@ namespace TF2_Statistics_Parser
             string ts = "";
             string ts2 = parent.getString("strTotal", "Total:") + " " + NT + " / " + TA + ", " + Math.Round(((double)NT / (double)TA) * 100.0, 2).ToString() + "%<br />";
             if (NA != NT || NL != TA)
-                ts2 += parent.getString("strOfListed", "Of listed:") + " " + NA + " / " + NL + ", " + Math.Round(((double)NA / (double)NL) * 100.0, 2).ToString() + "%<br />";
+                ts2 += parent.getString("strOfListed", "Of listed:") + " " + NA + " / " + NL + ", " + (NL == 0 ? 0 : Math.Round(((double)NA / (double)NL) * 100.0, 2)).ToString() + "%<br />";
             ts += ts2 + "</b><br />";
             ts += "<table class=\"ach\">";
             foreach (Achievement a in achs)
