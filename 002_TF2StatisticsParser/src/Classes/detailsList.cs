@@ -170,7 +170,8 @@ namespace TF2_Statistics_Parser.Classes
         private void getLargest(out int largest, out Size sizeUsed)
         {
             largest = 0;
-            Graphics g = Graphics.FromImage(new Bitmap(1,1));
+            Bitmap scratch = new Bitmap(1,1);
+            Graphics g = Graphics.FromImage(scratch);
             foreach (Object o in this.Items)
             {
                 ListViewItem item = (ListViewItem)o;
@@ -191,6 +192,8 @@ namespace TF2_Statistics_Parser.Classes
                 if (width+largest > sizeUsed.Width)
                     sizeUsed.Width = width+largest;
             }
+            g.Dispose();
+            scratch.Dispose();
             try
             {
                 // Each row is the font height plus 2 pixels, the same step getImage uses to
@@ -230,6 +233,7 @@ namespace TF2_Statistics_Parser.Classes
             Bitmap gfx = new Bitmap(sizeNeeded.Width + lengthLine+8, sizeNeeded.Height);
 
 
+            g.Dispose();
             g = Graphics.FromImage(gfx);
             g.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
             g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBilinear;
@@ -250,6 +254,7 @@ namespace TF2_Statistics_Parser.Classes
             // The outer frame adds 50px in width and 80px in height. The top area holds the class
             // title at y=8 and the header at y=38, and the content starts at (15, 65).
             Bitmap retur = new Bitmap(gfx.Width + 50, gfx.Height + 80);
+            g.Dispose();
             g = Graphics.FromImage(retur);
 
             evvenix.Static.Drawing.drawRoundedRectangle(g, 0, 0, retur.Width, retur.Height, 40, Brushes.Orange);
@@ -261,16 +266,20 @@ namespace TF2_Statistics_Parser.Classes
 
             // The avatar sits at the top right, 25px left of the content's right edge.
             g.DrawImage(avatar, new Point(gfx.Width-25, 10));
-            g.DrawString(Class, new Font(this.Font.FontFamily, 16), Brushes.Black, new PointF(8, 8));
+            using (Font classFont = new Font(this.Font.FontFamily, 16))
+                g.DrawString(Class, classFont, Brushes.Black, new PointF(8, 8));
             g.DrawString(Header, fn, Brushes.Black, new PointF(17, 38));
             g.DrawImage(gfx, new Rectangle(15, 65, gfx.Width, gfx.Height), new Rectangle(0, 0, gfx.Width, gfx.Height), GraphicsUnit.Pixel);
+            g.Dispose();
+            gfx.Dispose();
+            fn.Dispose();
             return retur;
         }
 
         private void viewGraphToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // selected is only set by mouse movement or a click over an item, so it stays null
-            // until the pointer has passed over a row.
+            // selected is set by the last mouse movement or click: the row under the pointer, or
+            // null where there is none.
             if (selected == null)
             {
                 frmMessageBox fmb = new frmMessageBox(mboxSelectItem, mboxSelectItemTitle, MessageBoxButtons.OK,
@@ -300,6 +309,7 @@ namespace TF2_Statistics_Parser.Classes
 
         private void getSelected(MouseEventArgs e)
         {
+            selected = null;
             foreach (ListViewItem lv in this.Items)
                 if (lv.GetBounds(ItemBoundsPortion.Entire).Contains(e.Location))
                     selected = lv;
