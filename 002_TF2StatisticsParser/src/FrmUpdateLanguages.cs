@@ -99,9 +99,8 @@ namespace TF2_Statistics_Parser
                         }
                     }
                     string all = "";
-                    // The English template is read without an explicit encoding, while language
-                    // files use Encoding.Default.
-                    lines = File.ReadAllLines(Path.Combine(Application.StartupPath, "languages\\english.txt"));
+                    // The English template is read in Encoding.Default, like the language files.
+                    lines = File.ReadAllLines(Path.Combine(Application.StartupPath, "languages\\english.txt"), System.Text.Encoding.Default);
                     foreach (string _line in lines) {
                         string line = _line;
                         if (line.StartsWith("#") || line == "" || !line.Contains("=")) {
@@ -166,7 +165,7 @@ namespace TF2_Statistics_Parser
                 }
             }
             string all = "";
-            lines = File.ReadAllLines(Path.Combine(Application.StartupPath, "languages\\english.txt"));
+            lines = File.ReadAllLines(Path.Combine(Application.StartupPath, "languages\\english.txt"), System.Text.Encoding.Default);
             foreach (string _line in lines) {
                 string line = _line;
                 if (line.StartsWith("#") || line == "" || !line.Contains("=")) {
@@ -204,7 +203,7 @@ namespace TF2_Statistics_Parser
                 return;
             }
             string all = "";
-            string[] lines = File.ReadAllLines(Path.Combine(Application.StartupPath, "languages\\english.txt"));
+            string[] lines = File.ReadAllLines(Path.Combine(Application.StartupPath, "languages\\english.txt"), System.Text.Encoding.Default);
             foreach (string _line in lines) {
                 string line = _line;
                 if (line.StartsWith("#") || line == "" || !line.Contains("=")) {
