@@ -18,7 +18,7 @@ namespace Tests
             // above the program, as it does beside the program's source.
             string files = Path.GetFullPath(Path.Combine(UI.StartupPath, "..", "..", "Files"));
             Directory.CreateDirectory(files);
-            File.Copy(Path.Combine(UI.StartupPath, "..", "..", "..", "002_TF2StatisticsParser", "Files", "achievements.txt"), Path.Combine(files, "achievements.txt"), true);
+            File.Copy(Path.Combine(UI.StartupPath, "..", "..", "..", "TF2StatisticsParser", "Files", "achievements.txt"), Path.Combine(files, "achievements.txt"), true);
             string pictures = UI.NewFolder(), saved = Path.Combine(UI.StartupPath, "images", "achievements");
             foreach (string name in new[] { "tf_medic_harm.jpg", "tf_medic_harm_bw.jpg", "tf_pyro_camp.jpg", "tf_pyro_camp_bw.jpg" })
                 new Bitmap(8, 8).Save(Path.Combine(pictures, name), ImageFormat.Jpeg);
