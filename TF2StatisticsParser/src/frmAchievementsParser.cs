@@ -29,58 +29,58 @@ namespace TF2_Statistics_Parser
 
         private void button1_Click(object sender, EventArgs e)
         {
-            string str = "";
+            string output = "";
             // The pasted page is cut at the general-achievements block and then at the
             // all-achievements block, so only the text between those two markers is parsed. If the
-            // all-achievements marker is absent, strArray2 has one element and indexing [1]
+            // all-achievements marker is absent, allParts has one element and indexing [1]
             // throws.
-            string[] strArray = this.textBox1.Text.Replace("<div id=\"achievements_general\" class=\"personalAchieve\">", "µ").Split(new char[] { 'µ' });
-            string[] strArray2 = strArray[0].Replace("<div id=\"achievements_all\" class=\"personalAchieve\">", "µ").Split(new char[] { 'µ' });
+            string[] generalParts = this.textBox1.Text.Replace("<div id=\"achievements_general\" class=\"personalAchieve\">", "µ").Split('µ');
+            string[] allParts = generalParts[0].Replace("<div id=\"achievements_all\" class=\"personalAchieve\">", "µ").Split('µ');
             // Folding h4 into h3 and h6 into h5 lets unlocked and locked entries be read by the
             // same tag search below.
-            string[] strArray3 = strArray2[1].Replace("h4>", "h3>").Replace("h6>", "h5>").Replace("<div class=\"achievementOpen\">", "µ").Replace("<div class=\"achievementClosed\">", "µ").Split(new char[] { 'µ' });
-            int num = 0;
-            foreach (string str2 in strArray3)
+            string[] entries = allParts[1].Replace("h4>", "h3>").Replace("h6>", "h5>").Replace("<div class=\"achievementOpen\">", "µ").Replace("<div class=\"achievementClosed\">", "µ").Split('µ');
+            int count = 0;
+            foreach (string entry in entries)
             {
-                if ((str2.Contains("<img") && str2.Contains("<h3>")) && str2.Contains("<h5>"))
+                if ((entry.Contains("<img") && entry.Contains("<h3>")) && entry.Contains("<h5>"))
                 {
                     // Dropping "_bw." turns a locked greyscale image link into its colour one, so
                     // the colour image is fetched either way.
-                    string picUri = str2.Replace("<img src=\"", "µ").Split(new char[] { 'µ' })[1].Split(new char[] { '"' })[0].Replace("_bw.", ".");
-                    string str4 = str2.Replace("<h3>", "µ").Split(new char[] { 'µ' })[1].Replace("</h3>", "µ").Split(new char[] { 'µ' })[0];
-                    string str5 = str2.Replace("<h5>", "µ").Split(new char[] { 'µ' })[1].Replace("</h5>", "µ").Split(new char[] { 'µ' })[0];
-                    string str6 = "";
+                    string picUri = entry.Replace("<img src=\"", "µ").Split('µ')[1].Split('"')[0].Replace("_bw.", ".");
+                    string title = entry.Replace("<h3>", "µ").Split('µ')[1].Replace("</h3>", "µ").Split('µ')[0];
+                    string description = entry.Replace("<h5>", "µ").Split('µ')[1].Replace("</h5>", "µ").Split('µ')[0];
+                    string id = "";
                     // The list is reread for every entry. Each line must hold at least one '|' or
                     // the [1] index throws. When a title is listed more than once, the last match
-                    // wins; when it is not listed, str6 stays empty.
-                    string[] strArray5 = File.ReadAllLines(Application.StartupPath + @"\..\..\Files\achievements.txt");
-                    for (int i = 0; i < strArray5.Length; i++)
+                    // wins; when it is not listed, id stays empty.
+                    string[] catalogue = File.ReadAllLines(Application.StartupPath + @"\..\..\Files\achievements.txt");
+                    for (int i = 0; i < catalogue.Length; i++)
                     {
-                        string text = strArray5[i];
-                        if (text.Split(new char[] { '|' })[1] == str4)
+                        string line = catalogue[i];
+                        if (line.Split('|')[1] == title)
                         {
-                            str6 = text.Split(new char[] { '|' })[0];
+                            id = line.Split('|')[0];
                         }
                     }
-                    if (str != "")
+                    if (output != "")
                     {
                         // The "µ" separator goes between entries only, never before the first.
-                        str = str + "\"µ\" + ";
+                        output = output + "\"µ\" + ";
                     }
-                    str = str + "\"" + str6 + "|\" + " + Environment.NewLine + "\"" + str4 + "|\" + " + Environment.NewLine + "\"" + str5 + "\" + ";
-                    if (str6 != "" && !str6.StartsWith("Unidentified achievement"))
+                    output = output + "\"" + id + "|\" + " + Environment.NewLine + "\"" + title + "|\" + " + Environment.NewLine + "\"" + description + "\" + ";
+                    if (id != "" && !id.StartsWith("Unidentified achievement"))
                     {
-                        this.downloadImage(picUri, str6 + "_");
+                        this.downloadImage(picUri, id + "_");
                         if (picUri.Contains("tf_"))
                         {
-                            this.downloadImage(picUri.Replace(".jpg", "_bw.jpg"), str6);
+                            this.downloadImage(picUri.Replace(".jpg", "_bw.jpg"), id);
                         }
                     }
-                    num++;
+                    count++;
                 }
             }
-            File.WriteAllText(Application.StartupPath + @"\..\..\Files\newachievements.txt", str, Encoding.Default);
-            MessageBox.Show(num.ToString() + " achievements parsed.");
+            File.WriteAllText(Application.StartupPath + @"\..\..\Files\newachievements.txt", output, Encoding.Default);
+            MessageBox.Show(count.ToString() + " achievements parsed.");
         }
 
         private void downloadImage(string picUri, string ID)
@@ -104,7 +104,7 @@ namespace TF2_Statistics_Parser
             this.button1.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.button1.Location = new System.Drawing.Point(199, 234);
             this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(0x4b, 20);
+            this.button1.Size = new System.Drawing.Size(75, 20);
             this.button1.TabIndex = 1;
             this.button1.Text = "Parse";
             this.button1.UseVisualStyleBackColor = true;
@@ -112,15 +112,15 @@ namespace TF2_Statistics_Parser
             this.textBox1.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top | AnchorStyles.Bottom;
             this.textBox1.Location = new System.Drawing.Point(12, 12);
             this.textBox1.Name = "textBox1";
-            this.textBox1.Size = new System.Drawing.Size(0x106, 0xd8);
+            this.textBox1.Size = new System.Drawing.Size(262, 216);
             this.textBox1.TabIndex = 2;
             this.textBox1.Text = resources.GetString("textBox1.Text");
-            base.AutoScaleDimensions = new SizeF(6f, 13f);
-            base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new System.Drawing.Size(0x124, 0x10a);
-            base.Controls.Add(this.textBox1);
-            base.Controls.Add(this.button1);
-            base.Name = "frmAchievementsParser";
+            this.AutoScaleDimensions = new SizeF(6f, 13f);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(292, 266);
+            this.Controls.Add(this.textBox1);
+            this.Controls.Add(this.button1);
+            this.Name = "frmAchievementsParser";
             this.Text = "frmAchievementsParser";
             this.ResumeLayout(false);
         }
