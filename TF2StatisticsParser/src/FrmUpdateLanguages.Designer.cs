@@ -65,7 +65,7 @@ namespace TF2_Statistics_Parser
             this.btnShow.Size = new System.Drawing.Size(333, 23);
             this.btnShow.TabIndex = 31;
             this.btnShow.Text = "Show me all untranslated entries";
-            this.btnShow.Click += new System.EventHandler(this.glassButton1_Click);
+            this.btnShow.Click += new System.EventHandler(this.btnShow_Click);
             // 
             // textBox1
             // 
@@ -85,7 +85,7 @@ namespace TF2_Statistics_Parser
             this.btnClose.Size = new System.Drawing.Size(99, 23);
             this.btnClose.TabIndex = 33;
             this.btnClose.Text = "Close";
-            this.btnClose.Click += new System.EventHandler(this.glassButton2_Click);
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
             // btnCreate
             // 
@@ -95,7 +95,7 @@ namespace TF2_Statistics_Parser
             this.btnCreate.Size = new System.Drawing.Size(333, 23);
             this.btnCreate.TabIndex = 34;
             this.btnCreate.Text = "Create a new language";
-            this.btnCreate.Click += new System.EventHandler(this.glassButton3_Click);
+            this.btnCreate.Click += new System.EventHandler(this.btnCreate_Click);
             // 
             // txtNewLanguage
             // 

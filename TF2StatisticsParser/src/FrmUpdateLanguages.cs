@@ -140,14 +140,14 @@ namespace TF2_Statistics_Parser
             updateLanguages();
         }
 
-        private void glassButton2_Click(object sender, EventArgs e) {
+        private void btnClose_Click(object sender, EventArgs e) {
             Close();
         }
 
         /// <summary>
         /// Lists the keys of the selected language that still need work.
         /// </summary>
-        private void glassButton1_Click(object sender, EventArgs e) {
+        private void btnShow_Click(object sender, EventArgs e) {
             if (comLanguages2.SelectedItem == null) return;
             string s = "";
             string f = Path.Combine(Application.StartupPath, "languages\\" + languages[comLanguages2.SelectedItem.ToString()].Split('µ')[1]);
@@ -194,7 +194,7 @@ namespace TF2_Statistics_Parser
             textBox1.Text += s;
         }
 
-        private void glassButton3_Click(object sender, EventArgs e) {
+        private void btnCreate_Click(object sender, EventArgs e) {
             // The file name is the entered name in lower case, so "Dutch" becomes "dutch.txt".
             string file = Path.Combine(Application.StartupPath, "languages\\" + txtNewLanguage.Text.ToLower() + ".txt");
             // An existing file is never overwritten; the user is sent to the edit section.

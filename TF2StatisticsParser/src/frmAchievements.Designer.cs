@@ -133,7 +133,7 @@ namespace TF2_Statistics_Parser
             this.txtFilter.Name = "txtFilter";
             this.txtFilter.Size = new System.Drawing.Size(169, 20);
             this.txtFilter.TabIndex = 1;
-            this.txtFilter.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+            this.txtFilter.TextChanged += new System.EventHandler(this.txtFilter_TextChanged);
             // 
             // lvAch
             // 
@@ -249,7 +249,7 @@ namespace TF2_Statistics_Parser
             this.btnExport.Size = new System.Drawing.Size(100, 23);
             this.btnExport.TabIndex = 41;
             this.btnExport.Text = "Export selected";
-            this.btnExport.Click += new System.EventHandler(this.glassButton1_Click);
+            this.btnExport.Click += new System.EventHandler(this.btnExport_Click);
             // 
             // frmAchievements
             // 

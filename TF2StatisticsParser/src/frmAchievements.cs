@@ -294,7 +294,7 @@ namespace TF2_Statistics_Parser
             this.Close();
         }
 
-        private void glassButton1_Click(object sender, EventArgs e)
+        private void btnExport_Click(object sender, EventArgs e)
         {
             // The export form gets the current selector indexes and filter text so it exports the
             // same selection as the list.
@@ -302,7 +302,7 @@ namespace TF2_Statistics_Parser
             ex.Dispose();
         }
 
-        private void textBox1_TextChanged(object sender, EventArgs e)
+        private void txtFilter_TextChanged(object sender, EventArgs e)
         {
             cancelListing = true;
             listAchievements();

@@ -69,7 +69,7 @@ namespace TF2_Statistics_Parser
             this.btnUserFile.Size = new System.Drawing.Size(141, 23);
             this.btnUserFile.TabIndex = 24;
             this.btnUserFile.Text = "Export TF2 User Stats File";
-            this.btnUserFile.Click += new System.EventHandler(this.glassButton1_Click);
+            this.btnUserFile.Click += new System.EventHandler(this.btnUserFile_Click);
             // 
             // grpStatsFile
             // 
@@ -203,7 +203,7 @@ namespace TF2_Statistics_Parser
             this.btnHtml.Size = new System.Drawing.Size(141, 23);
             this.btnHtml.TabIndex = 24;
             this.btnHtml.Text = "Export to HTML file";
-            this.btnHtml.Click += new System.EventHandler(this.glassButton2_Click);
+            this.btnHtml.Click += new System.EventHandler(this.btnHtml_Click);
             // 
             // lblName
             // 
@@ -292,7 +292,7 @@ namespace TF2_Statistics_Parser
             this.btnImage.Size = new System.Drawing.Size(141, 23);
             this.btnImage.TabIndex = 24;
             this.btnImage.Text = "Export to image(s)";
-            this.btnImage.Click += new System.EventHandler(this.glassButton3_Click);
+            this.btnImage.Click += new System.EventHandler(this.btnImage_Click);
             // 
             // lblChooseClass
             // 
@@ -320,7 +320,7 @@ namespace TF2_Statistics_Parser
             this.btnClose.Size = new System.Drawing.Size(94, 23);
             this.btnClose.TabIndex = 43;
             this.btnClose.Text = "Close";
-            this.btnClose.Click += new System.EventHandler(this.glassButton4_Click);
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
             // grpGraph
             // 

@@ -107,7 +107,7 @@ namespace TF2_Statistics_Parser
             this.comSection.SelectedIndex = 0;
         }
 
-        private void glassButton1_Click(object sender, EventArgs e)
+        private void btnUserFile_Click(object sender, EventArgs e)
         {
             SaveFileDialog f = new SaveFileDialog();
             f.FileName = "tf2_playerstats.dmx";
@@ -117,7 +117,7 @@ namespace TF2_Statistics_Parser
                 return;
             File.Copy(this.parent.settings["statsFile"], f.FileName, true);
         }
-        private void glassButton2_Click(object sender, EventArgs e)
+        private void btnHtml_Click(object sender, EventArgs e)
         {
             if (this.chkSimpleHTML.Checked)
                 this.exportSimpleHTML();
@@ -448,7 +448,7 @@ namespace TF2_Statistics_Parser
                     this.parent.getString("mboxWarningTitle", "Warning"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, this.parent).ShowDialog();
         }
 
-        private void glassButton3_Click(object sender, EventArgs e)
+        private void btnImage_Click(object sender, EventArgs e)
         {
             string c = this.listImages.SelectedItem.ToString();
             string sec = this.comSection.SelectedItem.ToString();
@@ -540,7 +540,7 @@ namespace TF2_Statistics_Parser
             this.viewOpenBox(f.FileName);
         }
 
-        private void glassButton4_Click(object sender, EventArgs e)
+        private void btnClose_Click(object sender, EventArgs e)
         {
             this.Close();
         }

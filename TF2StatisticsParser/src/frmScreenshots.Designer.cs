@@ -222,7 +222,7 @@ namespace TF2_Statistics_Parser
             this.btnMoreThumbs.Size = new System.Drawing.Size(159, 21);
             this.btnMoreThumbs.TabIndex = 52;
             this.btnMoreThumbs.Text = "View more thumbnails";
-            this.btnMoreThumbs.Click += new System.EventHandler(this.glassButton1_Click);
+            this.btnMoreThumbs.Click += new System.EventHandler(this.btnMoreThumbs_Click);
             // 
             // lwImages
             // 

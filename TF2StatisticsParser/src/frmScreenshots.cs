@@ -623,7 +623,7 @@ namespace TF2_Statistics_Parser
         {
         }
         #region "Splitpanel"
-        private void glassButton1_Click(object sender, EventArgs e)
+        private void btnMoreThumbs_Click(object sender, EventArgs e)
         {
             toggleView();
         }
