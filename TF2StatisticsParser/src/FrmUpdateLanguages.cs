@@ -81,8 +81,7 @@ namespace TF2_Statistics_Parser
                 if (!file.EndsWith("english.txt")) {
                     Dictionary<string, string> translations = new Dictionary<string,string>();
                     string[] lines = File.ReadAllLines(file, System.Text.Encoding.Default);
-                    foreach (string _line in lines) {
-                        string line = _line;
+                    foreach (string line in lines) {
                         // Only non-comment lines containing '=' hold entries.
                         if (!(line.StartsWith("#") || line == "" || !line.Contains("="))) {
                             string[] s = line.Split('=');
@@ -101,8 +100,7 @@ namespace TF2_Statistics_Parser
                     string all = "";
                     // The English template is read in Encoding.Default, like the language files.
                     lines = File.ReadAllLines(Path.Combine(Application.StartupPath, "languages\\english.txt"), System.Text.Encoding.Default);
-                    foreach (string _line in lines) {
-                        string line = _line;
+                    foreach (string line in lines) {
                         if (line.StartsWith("#") || line == "" || !line.Contains("=")) {
                             all += line + Environment.NewLine;
                         } else {
@@ -153,8 +151,7 @@ namespace TF2_Statistics_Parser
             string f = Path.Combine(Application.StartupPath, "languages\\" + languages[comLanguages2.SelectedItem.ToString()].Split('µ')[1]);
             Dictionary<string, string> translations = new Dictionary<string, string>();
             string[] lines = File.ReadAllLines(f, System.Text.Encoding.Default);
-            foreach (string _line in lines) {
-                string line = _line;
+            foreach (string line in lines) {
                 if (!(line.StartsWith("#") || line == "" || !line.Contains("="))) {
                     string[] split = line.Split('=');
                     if (split.Length < 2) continue;
@@ -166,8 +163,7 @@ namespace TF2_Statistics_Parser
             }
             string all = "";
             lines = File.ReadAllLines(Path.Combine(Application.StartupPath, "languages\\english.txt"), System.Text.Encoding.Default);
-            foreach (string _line in lines) {
-                string line = _line;
+            foreach (string line in lines) {
                 if (line.StartsWith("#") || line == "" || !line.Contains("=")) {
                     all += line + Environment.NewLine;
                 } else {
@@ -204,8 +200,7 @@ namespace TF2_Statistics_Parser
             }
             string all = "";
             string[] lines = File.ReadAllLines(Path.Combine(Application.StartupPath, "languages\\english.txt"), System.Text.Encoding.Default);
-            foreach (string _line in lines) {
-                string line = _line;
+            foreach (string line in lines) {
                 if (line.StartsWith("#") || line == "" || !line.Contains("=")) {
                     all += line + Environment.NewLine;
                 } else {
