@@ -134,11 +134,11 @@ namespace TF2_Statistics_Parser
                 return;
 
 
-            string _off = TF2_Statistics_Parser.Properties.Resources.HTMLStart.Replace("[NAME]", this.txtName.Text).Replace("[DATE]", DateTime.Now.ToShortDateString() + ", " + DateTime.Now.ToShortTimeString());
+            string html = TF2_Statistics_Parser.Properties.Resources.HTMLStart.Replace("[NAME]", this.txtName.Text).Replace("[DATE]", DateTime.Now.ToShortDateString() + ", " + DateTime.Now.ToShortTimeString());
 
             if (this.chkPers.Checked)
             {
-                _off += "<p class=\"header\">" + this.parent.getString("grpPersonalRecords", "Personal Records") + "</p>\n<table>";
+                html += "<p class=\"header\">" + this.parent.getString("grpPersonalRecords", "Personal Records") + "</p>\n<table>";
                 Statistics.classStats cls = this.classes[this.classes.Count - 1];
                 foreach (KeyValuePair<string, int> db in cls.max)
                     if (Statistics.ClassHasThis(cls.ClassName, db.Key))
@@ -150,24 +150,24 @@ namespace TF2_Statistics_Parser
                                     n = sc.ClassName;
                         if (db.Key != "iNumberOfRounds")
                         {
-                            _off += "\t<tr>\n";
+                            html += "\t<tr>\n";
                             if (db.Value == 0)
-                                _off += "\t\t<td class=\"desc\">" + this.parent.makeTitle(db.Key) + "</td>\n<td class=\"value\">-</td>";
+                                html += "\t\t<td class=\"desc\">" + this.parent.makeTitle(db.Key) + "</td>\n<td class=\"value\">-</td>";
                             else
-                                _off += "\t\t<td class=\"desc\">" + this.parent.makeTitle(db.Key) + "</td>\n<td class=\"value\">" + this.parent.parseValue(db.Value, db.Key) + " (" + n + ")" + "</td>";
-                            _off += "\t</tr>";
+                                html += "\t\t<td class=\"desc\">" + this.parent.makeTitle(db.Key) + "</td>\n<td class=\"value\">" + this.parent.parseValue(db.Value, db.Key) + " (" + n + ")" + "</td>";
+                            html += "\t</tr>";
                         }
                         
                     }
-                _off += "</table>\n\n";
+                html += "</table>\n\n";
             }
 
             if (this.chkIncludeAchievements.Checked)
             {
-                _off += "<br/>";
-                _off += "<p class=\"header\">" + this.parent.getString("frmAchievements", "Achievements") + "</p>\n";
-                _off += this.getSimpleAchievementsHTML(f.FileName);
-                _off += "<br/>";
+                html += "<br/>";
+                html += "<p class=\"header\">" + this.parent.getString("frmAchievements", "Achievements") + "</p>\n";
+                html += this.getSimpleAchievementsHTML(f.FileName);
+                html += "<br/>";
             }
 
             foreach (string c in this.listHTML.SelectedItems)
@@ -176,7 +176,7 @@ namespace TF2_Statistics_Parser
                     Statistics.classStats c2 = cls;
                     if (c2.ClassName == c)
                     {
-                        _off += "<br /><br /><h2>" + this.parent.getString("grpDetailsText", "Your [CLASS] Details").Replace("[CLASS]", c2.ClassName) + "</h2><table>\n<tr><td></td><td class=\"desc\">" + parent.getString("txtBest", "Best") + "</td><td class=\"desc\" width=\"80\">"
+                        html += "<br /><br /><h2>" + this.parent.getString("grpDetailsText", "Your [CLASS] Details").Replace("[CLASS]", c2.ClassName) + "</h2><table>\n<tr><td></td><td class=\"desc\">" + parent.getString("txtBest", "Best") + "</td><td class=\"desc\" width=\"80\">"
                             + parent.getString("txtAccumulated", "Accumulated") + "</td><td class=\"desc\" width=\"80\">" + parent.getString("txtAverage", "Average") + "</td></tr>\n<tr><td>";
 
                         detailsList detBest = this.getDetListHTML(c2, detListType.Best);
@@ -196,15 +196,15 @@ namespace TF2_Statistics_Parser
                                 keys.Add(detail.Key);
 
                         foreach (string key in keys)
-                            _off += "<tr class=\"tdC\"><td class=\"desc\">" + key + "</td><td class=\"value\">" + (detBest.Details.ContainsKey(key) ? detBest.Details[key] : "-") +
+                            html += "<tr class=\"tdC\"><td class=\"desc\">" + key + "</td><td class=\"value\">" + (detBest.Details.ContainsKey(key) ? detBest.Details[key] : "-") +
                                 "</td><td class=\"value\">" + (detAcc.Details.ContainsKey(key) ? detAcc.Details[key] : "-") +
                                 "</td><td class=\"value\">" + (detAvg.Details.ContainsKey(key) ? detAvg.Details[key] : "-") + "</td></tr>";
 
-                        _off += "</table>";
+                        html += "</table>";
                     }
                 }
-            _off += TF2_Statistics_Parser.Properties.Resources.HTMLEnd.Replace("[VERSION]", this.version);
-            File.WriteAllText(f.FileName, _off, Encoding.Default);
+            html += TF2_Statistics_Parser.Properties.Resources.HTMLEnd.Replace("[VERSION]", this.version);
+            File.WriteAllText(f.FileName, html, Encoding.Default);
 
             this.viewOpenBox(f.FileName);
         }
@@ -222,7 +222,7 @@ namespace TF2_Statistics_Parser
 
             try
             {
-                string _off = "<h2>" + this.txtName.Text + " - " + DateTime.Now.ToShortDateString() + ", " + DateTime.Now.ToShortTimeString() + "</h2>";
+                string html = "<h2>" + this.txtName.Text + " - " + DateTime.Now.ToShortDateString() + ", " + DateTime.Now.ToShortTimeString() + "</h2>";
 
 
                 List<string> dirs = new List<string>();
@@ -232,7 +232,7 @@ namespace TF2_Statistics_Parser
 
                 if (this.chkPers.Checked)
                 {
-                    _off += "<div class=\"topContent\">" + this.parent.getString("grpPersonalRecords", "Personal Records") + "</div><div class=\"middleContent\"><table width=\"100%\">";
+                    html += "<div class=\"topContent\">" + this.parent.getString("grpPersonalRecords", "Personal Records") + "</div><div class=\"middleContent\"><table width=\"100%\">";
                     Statistics.classStats cls = this.classes[this.classes.Count - 1];
                     foreach (KeyValuePair<string, int> db in cls.max)
                         if (Statistics.ClassHasThis(cls.ClassName, db.Key))
@@ -244,21 +244,21 @@ namespace TF2_Statistics_Parser
                                         n = sc.ClassName;
                             if (db.Key != "iNumberOfRounds")
                             {
-                                _off += "\t<tr class=\"tdC\">\n";
+                                html += "\t<tr class=\"tdC\">\n";
                                 if (db.Value == 0)
-                                    _off += "\t\t<td class=\"desc\" width=\"230\">" + this.parent.makeTitle(db.Key) + "</td>\n<td class=\"value\">-</td>";
+                                    html += "\t\t<td class=\"desc\" width=\"230\">" + this.parent.makeTitle(db.Key) + "</td>\n<td class=\"value\">-</td>";
                                 else
-                                    _off += "\t\t<td class=\"desc\" width=\"230\">" + this.parent.makeTitle(db.Key) + "</td>\n<td class=\"value\">" + this.parent.parseValue(db.Value, db.Key) + " (" + n + ")" + "</td>";
-                                _off += "\t</tr>";
+                                    html += "\t\t<td class=\"desc\" width=\"230\">" + this.parent.makeTitle(db.Key) + "</td>\n<td class=\"value\">" + this.parent.parseValue(db.Value, db.Key) + " (" + n + ")" + "</td>";
+                                html += "\t</tr>";
                             }
                         }
-                    _off += "</table></div><div class=\"bottomContent\"></div><br /><div class=\"space\"></div>\n\n";
+                    html += "</table></div><div class=\"bottomContent\"></div><br /><div class=\"space\"></div>\n\n";
                 }
                 if (this.chkIncludeAchievements.Checked)
                 {
-                    _off += "<div class=\"topContent\">" + this.parent.getString("frmAchievements", "Achievements") + "</div><div class=\"middleContent\">";
-                    _off += this.getAchievementsHTML(f.FileName);
-                    _off += "</div><div class=\"bottomContent\"></div><br /><div class=\"space\"></div>\n\n";
+                    html += "<div class=\"topContent\">" + this.parent.getString("frmAchievements", "Achievements") + "</div><div class=\"middleContent\">";
+                    html += this.getAchievementsHTML(f.FileName);
+                    html += "</div><div class=\"bottomContent\"></div><br /><div class=\"space\"></div>\n\n";
                 }
 
                 foreach (string c in this.listHTML.SelectedItems)
@@ -268,7 +268,7 @@ namespace TF2_Statistics_Parser
                         if (c2.ClassName == c)
                         {
                             dirs.Add(Application.StartupPath + "\\images\\classes\\" + c2.ClassName.ToLower() + ".jpg");
-                            _off += "<div class=\"topContent\">" + this.parent.getString("grpDetailsText", "Your [CLASS] Details").Replace("[CLASS]", c2.ClassName) + "</div><div class=\"middleContent\"><img "
+                            html += "<div class=\"topContent\">" + this.parent.getString("grpDetailsText", "Your [CLASS] Details").Replace("[CLASS]", c2.ClassName) + "</div><div class=\"middleContent\"><img "
                                 + "src=\"tf2exportdata\\classes\\" + c2.ClassName.ToLower() + ".jpg\">" +
                                 "<table width=\"100%\">\n<tr>" +
                                 "<td></td><td class=\"desc\" width=\"150\">" + parent.getString("txtBest", "Best") + "</td><td class=\"desc\" width=\"80\">"
@@ -292,12 +292,12 @@ namespace TF2_Statistics_Parser
                                     keys.Add(detail.Key);
 
                             foreach (string key in keys)
-                                _off += "<tr class=\"tdC\"><td class=\"desc\">" + key + "</td><td class=\"value\">" + (detBest.Details.ContainsKey(key) ? detBest.Details[key] : "-") +
+                                html += "<tr class=\"tdC\"><td class=\"desc\">" + key + "</td><td class=\"value\">" + (detBest.Details.ContainsKey(key) ? detBest.Details[key] : "-") +
                                     "</td><td class=\"value\">" + (detAcc.Details.ContainsKey(key) ? detAcc.Details[key] : "-") +
                                     "</td><td class=\"value\">" + (detAvg.Details.ContainsKey(key) ? detAvg.Details[key] : "-") + "</td></tr>";
 
 
-                            _off += "</table></div><div class=\"bottomContent\"></div><br /><div class=\"space\"></div>\n\n";
+                            html += "</table></div><div class=\"bottomContent\"></div><br /><div class=\"space\"></div>\n\n";
                         }
                     }
 
@@ -312,7 +312,7 @@ namespace TF2_Statistics_Parser
                         this.copyFile(dir, Path.GetDirectoryName(f.FileName) + "\\tf2exportdata");
 
                 File.WriteAllText(f.FileName, File.ReadAllText(Application.StartupPath + "\\files\\export.html", Encoding.Default)
-                    .Replace("<b>DO NOT EDIT THIS FILE</b>", _off), Encoding.Default);
+                    .Replace("<b>DO NOT EDIT THIS FILE</b>", html), Encoding.Default);
 
                 this.viewImageNotification();
                 this.viewOpenBox(f.FileName);
@@ -511,8 +511,8 @@ namespace TF2_Statistics_Parser
                     Graphics g2 = Graphics.FromImage(image);
 
                     int pad = 2;
-                    evvenix.Static.Drawing.drawRoundedRectangle(g2, 0, 0, image.Width, image.Height, (int)40, Brushes.Orange);
-                    evvenix.Static.Drawing.drawRoundedRectangle(g2, (pad * 2), (pad * 2), image.Width - (4 * pad), image.Height - (4 * pad), (int)40, Brushes.Gray);
+                    evvenix.Static.Drawing.drawRoundedRectangle(g2, 0, 0, image.Width, image.Height, 40, Brushes.Orange);
+                    evvenix.Static.Drawing.drawRoundedRectangle(g2, (pad * 2), (pad * 2), image.Width - (4 * pad), image.Height - (4 * pad), 40, Brushes.Gray);
                     g2.DrawString(c, new Font("Microsoft Sans Serif", 26), Brushes.Black, new PointF(13, 10));
                     g2.DrawString(this.txtName.Text, new Font("Microsoft Sans Serif", 20), Brushes.Black, new PointF(28, 50));
                     g2.DrawImage(this.parent.getClassImage(c, allbg.Height / 2, allbg.Height / 2), new Point(70, 110));
@@ -559,12 +559,11 @@ namespace TF2_Statistics_Parser
             if (f.ShowDialog() == DialogResult.Cancel)
                 return;
 
-            string _off;
-            _off = _off = TF2_Statistics_Parser.Properties.Resources.HTMLStart.Replace("[NAME]", this.txtName.Text).Replace("[DATE]", DateTime.Now.ToShortDateString()).Replace("Stats for ", this.parent.getString("frmAchievements", "Achievements") + ", ");
-            _off += this.getAchievementsHTML(f.FileName);
-            _off += TF2_Statistics_Parser.Properties.Resources.HTMLEnd.Replace("[VERSION]", this.version);
+            string html = TF2_Statistics_Parser.Properties.Resources.HTMLStart.Replace("[NAME]", this.txtName.Text).Replace("[DATE]", DateTime.Now.ToShortDateString()).Replace("Stats for ", this.parent.getString("frmAchievements", "Achievements") + ", ");
+            html += this.getAchievementsHTML(f.FileName);
+            html += TF2_Statistics_Parser.Properties.Resources.HTMLEnd.Replace("[VERSION]", this.version);
 
-            File.WriteAllText(f.FileName, _off, Encoding.Default);
+            File.WriteAllText(f.FileName, html, Encoding.Default);
 
             this.viewImageNotification();
             this.viewOpenBox(f.FileName);
