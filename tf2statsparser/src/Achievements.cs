@@ -19,71 +19,71 @@ namespace tf2statsparser
             // Maps achievement ID to its numeric target. Only IDs listed here get a "current /
             // target" progress string, and that string's being non-empty is what getInfoFromID
             // uses to mark an entry InProgress rather than Unattained.
-            Dictionary<string, int> dic1 = new Dictionary<string, int>();
-            dic1.Add("127", 10);
-            dic1.Add("128", 5);
-            dic1.Add("129", 5);
-            dic1.Add("132", 20);
-            dic1.Add("133", 1000);
-            dic1.Add("139", 9);
-            dic1.Add("140", 6);
-            dic1.Add("141", 25000);
-            dic1.Add("145", 25);
-            dic1.Add("1411", 50);
-            dic1.Add("1412", 50);
-            dic1.Add("1421", 200);
-            dic1.Add("1422", 100);
-            dic1.Add("1423", 20);
-            dic1.Add("1426", 7000);
-            dic1.Add("1427", 10000);
-            dic1.Add("1428", 1000000);
-            dic1.Add("1434", 10);
-            dic1.Add("1433", 5);
-            dic1.Add("1506", 10);
-            dic1.Add("1509", 25);
-            dic1.Add("1510", 50);
-            dic1.Add("1511", 20);
-            dic1.Add("1512", 25);
-            dic1.Add("1513", 20);
-            dic1.Add("1514", 100);
-            dic1.Add("1516", 20);
-            dic1.Add("1518", 1000);
-            dic1.Add("1519", 10);
-            dic1.Add("1526", 50);
-            dic1.Add("1527", 10);
-            dic1.Add("1528", 25);
-            dic1.Add("1529", 15);
-            dic1.Add("1530", 5);
-            dic1.Add("1533", 100);
-            dic1.Add("1534", 50);
-            dic1.Add("1535", 10);
-            dic1.Add("1601", 20);
-            dic1.Add("1603", 10);
-            dic1.Add("1604", 15);
-            dic1.Add("1605", 5);
-            dic1.Add("1606", 5);
-            dic1.Add("1607", 10);
-            dic1.Add("1608", 10);
-            dic1.Add("1612", 50);
-            dic1.Add("1613", 10);
-            dic1.Add("1614", 10);
-            dic1.Add("1615", 3);
-            dic1.Add("1616", 100);
-            dic1.Add("1617", 50);
-            dic1.Add("1618", 10);
-            dic1.Add("1620", 50);
-            dic1.Add("1621", 50);
-            dic1.Add("1622", 500);
-            dic1.Add("1623", 1000000);
-            dic1.Add("1630", 3);
-            dic1.Add("1633", 3);
-            dic1.Add("1634", 1000);
-            dic1.Add("1635", 100);
+            Dictionary<string, int> targets = new Dictionary<string, int>();
+            targets.Add("127", 10);
+            targets.Add("128", 5);
+            targets.Add("129", 5);
+            targets.Add("132", 20);
+            targets.Add("133", 1000);
+            targets.Add("139", 9);
+            targets.Add("140", 6);
+            targets.Add("141", 25000);
+            targets.Add("145", 25);
+            targets.Add("1411", 50);
+            targets.Add("1412", 50);
+            targets.Add("1421", 200);
+            targets.Add("1422", 100);
+            targets.Add("1423", 20);
+            targets.Add("1426", 7000);
+            targets.Add("1427", 10000);
+            targets.Add("1428", 1000000);
+            targets.Add("1434", 10);
+            targets.Add("1433", 5);
+            targets.Add("1506", 10);
+            targets.Add("1509", 25);
+            targets.Add("1510", 50);
+            targets.Add("1511", 20);
+            targets.Add("1512", 25);
+            targets.Add("1513", 20);
+            targets.Add("1514", 100);
+            targets.Add("1516", 20);
+            targets.Add("1518", 1000);
+            targets.Add("1519", 10);
+            targets.Add("1526", 50);
+            targets.Add("1527", 10);
+            targets.Add("1528", 25);
+            targets.Add("1529", 15);
+            targets.Add("1530", 5);
+            targets.Add("1533", 100);
+            targets.Add("1534", 50);
+            targets.Add("1535", 10);
+            targets.Add("1601", 20);
+            targets.Add("1603", 10);
+            targets.Add("1604", 15);
+            targets.Add("1605", 5);
+            targets.Add("1606", 5);
+            targets.Add("1607", 10);
+            targets.Add("1608", 10);
+            targets.Add("1612", 50);
+            targets.Add("1613", 10);
+            targets.Add("1614", 10);
+            targets.Add("1615", 3);
+            targets.Add("1616", 100);
+            targets.Add("1617", 50);
+            targets.Add("1618", 10);
+            targets.Add("1620", 50);
+            targets.Add("1621", 50);
+            targets.Add("1622", 500);
+            targets.Add("1623", 1000000);
+            targets.Add("1630", 3);
+            targets.Add("1633", 3);
+            targets.Add("1634", 1000);
+            targets.Add("1635", 100);
 
             // For a listed ID the result is the raw data text followed by the target, e.g. data
             // "12" for ID "132" gives "12 / 20". Any other ID gives an empty string.
-            if (dic1.ContainsKey(a.ID))
-                return a.data + " / " + dic1[a.ID].ToString();
+            if (targets.ContainsKey(a.ID))
+                return a.data + " / " + targets[a.ID].ToString();
             else
                 return "";
         }
@@ -161,12 +161,10 @@ namespace tf2statsparser
         }
         private static void getInfoFromID(Achievement current)
         {
-            string strachs = Achievements.strAchs;
-
             // Each µ-separated entry is "ID|Name|Text". Some entries carry a trailing '|' and so
             // have a fourth, empty field, which is ignored here. Matching stops at the first entry
             // with this ID.
-            foreach (string str in strachs.Split('µ'))
+            foreach (string str in strAchs.Split('µ'))
             {
                 string[] spl = str.Split('|');
                 if (spl[0] == current.ID)
@@ -221,11 +219,9 @@ namespace tf2statsparser
         public static List<Achievement> getAchievementsList()
         {
             List<Achievement> list = new List<Achievement>();
-            string strachs = Achievements.strAchs;
-
             // Builds one bare Achievement per entry, with no status or category yet; readAchString
             // fills those in. Every entry needs at least three '|' fields or the indexing throws.
-            foreach (string str in strachs.Split('µ'))
+            foreach (string str in strAchs.Split('µ'))
             {
                 string[] spl = str.Split('|');
                 Achievement ach = new Achievement();
