@@ -195,10 +195,8 @@ namespace tf2statsparser
             cls = new classStats("");
             cls.ClassName = "Total";
 
-            foreach(classStats myClass in classes)
+            foreach (classStats current in classes)
             {
-                classStats current = myClass;
-
                 cls.NumberOfRounds += current.NumberOfRounds;
 
                 foreach (KeyValuePair<string, int> x in current.accumulated)
@@ -223,9 +221,8 @@ namespace tf2statsparser
             }
             classes.Add(cls);
 
-            foreach (classStats myClass in classes)
+            foreach (classStats current in classes)
             {
-                classStats current = myClass;
                 // current is a copy, but average is the same dictionary object, so the list entry
                 // receives the averages.
                 updateAverages(current, averageType);
@@ -576,9 +573,8 @@ namespace tf2statsparser
 
                 foreach (List<classStats> cls in userClasses)
                 {
-                    foreach (classStats clsFrom in cls)
+                    foreach (classStats from in cls)
                     {
-                        classStats from = clsFrom;
                         bool found = false;
                         foreach (classStats temp in ultimate)
                             if (from.ClassName == temp.ClassName)
