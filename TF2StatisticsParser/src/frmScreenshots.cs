@@ -379,13 +379,13 @@ namespace TF2_Statistics_Parser
             try
             {
                 // Load the image
-                int bmp1 = FreeImageAPI.FreeImage.FreeImage_Load(FreeImageAPI.FIF.FIF_TARGA, file, 0);
+                int bitmap = FreeImageAPI.FreeImage.FreeImage_Load(FreeImageAPI.FIF.FIF_TARGA, file, 0);
                 Log("Loaded the TGA \"" + file + "\"");
                 // Save the image
-                FreeImageAPI.FreeImage.FreeImage_Save(FreeImageAPI.FIF.FIF_JPEG, bmp1, new_file, 0);
+                FreeImageAPI.FreeImage.FreeImage_Save(FreeImageAPI.FIF.FIF_JPEG, bitmap, new_file, 0);
                 Log("Saved the JPEG");
                 // Unload image from mem
-                FreeImageAPI.FreeImage.FreeImage_Unload(bmp1);
+                FreeImageAPI.FreeImage.FreeImage_Unload(bitmap);
                 Log("Unloaded the TGA");
                 // Delete the old image
                 File.Delete(file);
